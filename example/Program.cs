@@ -8,7 +8,7 @@ using UnityEngine;
 var version			= BuildVersion.Version;
 Console.WriteLine("Build version " + version.Major + "." + version.Minor + "." + version.Revision + "." + version.Build);
 
-var game			= new qualeVex();
+var game			= new App();
 game.Start();
 
 // One round with a stunt: collect two jetpacks.

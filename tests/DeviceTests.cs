@@ -54,7 +54,7 @@ public class OfferWallTests
 
 	public OfferWallTests()
 	{
-		Host.Run("", () => new qualeVex().Start());
+		Host.Run("", () => new App().Start());
 		_offers.ShowedFeaturedOffer += () => _shownAt.Add(_call);
 	}
 

@@ -12,7 +12,7 @@ public class MetricsTests
 	{
 		var shipped			= File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Resources", "BuildVariables.txt"));
 		var key				= shipped.First(l => l.StartsWith("FlurryApiKey=")).Substring("FlurryApiKey=".Length);
-		var game			= new qualeVex();
+		var game			= new App();
 
 		var output			= Host.Run("", () =>
 		{
@@ -31,6 +31,6 @@ public class MetricsTests
 	{
 		string value;
 
-		Assert.False(qualeVex.BuildVariables.TryGetNamed("NoSuchVariable", out value));
+		Assert.False(App.BuildVariables.TryGetNamed("NoSuchVariable", out value));
 	}
 }

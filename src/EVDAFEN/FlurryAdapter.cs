@@ -38,8 +38,8 @@ namespace EVDAFEN
 		{
 			// The handlers are attached first so that every later pause and resume reaches this
 			// object. The direct call below then starts the first session at once.
-			qualeVex.onApplicationPause += OnPaused;
-			qualeVex.onApplicationQuit += OnQuit;
+			App.onApplicationPause += OnPaused;
+			App.onApplicationQuit += OnQuit;
 
 			// This runs inside the base constructor, so an overriding OnStartSession executes
 			// before the subclass constructor body.
@@ -55,7 +55,7 @@ namespace EVDAFEN
 
 				// The key is read again on every resume. If it is missing, no session starts and
 				// only an error is logged.
-				if (qualeVex.BuildVariables.TryGetNamed("FlurryApiKey", out v))
+				if (App.BuildVariables.TryGetNamed("FlurryApiKey", out v))
 				{
 					OnStartSession(v);
 				}

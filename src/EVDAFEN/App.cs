@@ -7,7 +7,7 @@ namespace EVDAFEN
 	/// The game's root object. The host calls Start, OnApplicationPause and OnApplicationQuit, and
 	/// the services follow the last two through the static events.
 	/// </summary>
-	public class qualeVex : MonoBehaviour
+	public class App : MonoBehaviour
 	{
 		public static event Action<bool> onApplicationPause;
 		
