@@ -104,9 +104,9 @@ namespace EVDAFEN
 		{
 			var list		= GrantedPermissions;
 			
-			foreach (var v in pPermissions)
+			foreach (var permission in pPermissions)
 			{
-				if (!list.Contains(v))
+				if (!list.Contains(permission))
 				{
 					return false;
 				}

@@ -51,13 +51,13 @@ namespace EVDAFEN
 		{
 			if (!paused)
 			{
-				string v;
+				string apiKey;
 
 				// The key is read again on every resume. If it is missing, no session starts and
 				// only an error is logged.
-				if (App.BuildVariables.TryGetNamed("FlurryApiKey", out v))
+				if (App.BuildVariables.TryGetNamed("FlurryApiKey", out apiKey))
 				{
-					OnStartSession(v);
+					OnStartSession(apiKey);
 				}
 				else
 				{

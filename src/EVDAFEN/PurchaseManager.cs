@@ -72,10 +72,10 @@ namespace EVDAFEN
 			
 			foreach (var kvp in _historyStorage.GetAll())
 			{
-				var tmp									= new PurchaseItem();
-				tmp.Unpack(kvp.Value);
+				var item								= new PurchaseItem();
+				item.Unpack(kvp.Value);
 				
-				_purchaseHistory.Add(kvp.Key, tmp);
+				_purchaseHistory.Add(kvp.Key, item);
 			}
 		}
 		
@@ -101,11 +101,11 @@ namespace EVDAFEN
 		/// </summary>
 		protected void SetPurchaseHistoryData(string pProductId, String pTitle, String pDescription, String pPrice)
 		{
-			var tmp											= GetPurchaseItem(pProductId);
+			var item										= GetPurchaseItem(pProductId);
 			
-			tmp.title										= pTitle;
-			tmp.description									= pDescription;
-			tmp.price										= pPrice;
+			item.title										= pTitle;
+			item.description								= pDescription;
+			item.price										= pPrice;
 		}
 		#endregion
 		
@@ -137,10 +137,10 @@ namespace EVDAFEN
 		{
 			if (!_purchaseHistory.ContainsKey(pProductId))
 			{
-				var tmp					= new PurchaseItem();
-				tmp.productId			= pProductId;
+				var item				= new PurchaseItem();
+				item.productId			= pProductId;
 				
-				_purchaseHistory.Add(pProductId, tmp);
+				_purchaseHistory.Add(pProductId, item);
 			}
 			
 			return _purchaseHistory[pProductId];
